@@ -424,7 +424,7 @@ namespace DataConverter
 
                         // movineAveSample is a parameter copy, so changing it here only affects
                         // this run.
-                        if (bUseMovingAve)
+                        if (!bUseMovingAve)
                         {
                             movineAveSample = 0;
                         }
@@ -445,7 +445,7 @@ namespace DataConverter
                         accY= int.Parse(val[7]);
                         accZ= int.Parse(val[8]);
 
-                        if (bUseMovingAve)
+                        if (!bUseMovingAve)
                         {
                             movineAveSample = 0;
                         }
@@ -685,7 +685,7 @@ namespace DataConverter
                         accX = int.Parse(val[2]);
                         accY = int.Parse(val[3]);
                         accZ = int.Parse(val[4]);
-                        if (bUseMovingAve)
+                        if (!bUseMovingAve)
                         {
                             movineAveSample = 0;
                         }
@@ -704,7 +704,7 @@ namespace DataConverter
                         accY = int.Parse(val[7]);
                         accZ = int.Parse(val[8]);
 
-                        if (bUseMovingAve)
+                        if (!bUseMovingAve)
                         {
                             movineAveSample = 0;
                         }
