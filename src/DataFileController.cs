@@ -903,11 +903,11 @@ namespace DataConverter
 "$var time msec\n$var temp short\n\n$data",
 "$var time msec\n$var b_volt short\n$var b_percent short\n\n$data",
 "$var time msec\n$var gpio0 short\n$var gpio1 short\n$var gpio2 short\n$var gpio3 short\n$var ad0 short\n$var ad1 short\n\n$data",
-"$var time msec\n$var edge0 short\n$var edge1 short\n$var edge2 short\n$var edge3 short\n$var optsw shor\n\n$data",
+"$var time msec\n$var edge0 short\n$var edge1 short\n$var edge2 short\n$var edge3 short\n$var optsw short\n\n$data",
 "$var time msec\n$var ead0 short\n$var ead1 short\n$var ead2 short\n$var ead3 short\n\n$data",
 "$var time msec\n$var roll short\n$var pitch short\n$var yaw short\n\n$data"};
             string[] headerAD = {
-"$var time msec\n$var ad0 short\n$var ad1 short\n$var ad2 short\n$var ad2 short\n$var ad4 short\n$var ad5 short\n$var ad6 short\n$var ad7 short\n$var ad8 short\n$var ad9 short\n$var ad10 short\n$var ad11 short\n\n$data"
+"$var time msec\n$var ad0 short\n$var ad1 short\n$var ad2 short\n$var ad3 short\n$var ad4 short\n$var ad5 short\n$var ad6 short\n$var ad7 short\n$var ad8 short\n$var ad9 short\n$var ad10 short\n$var ad11 short\n\n$data"
 };
             
             float roll, pitch, yaw;
