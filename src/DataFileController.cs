@@ -52,7 +52,7 @@ namespace DataConverter
         /// at the start of each one.
         /// </summary>
         double[] currentoffset = new double[4];
-        ATRPFLib.CATRPFLib filterObj = new ATRPFLib.CATRPFLib();
+        CATRPFLib filterObj = new CATRPFLib();
 
         public DataFileController()
         {
