@@ -205,6 +205,12 @@ namespace DataConverter
                 return;
             }
 
+            // 行数で分割， かつ 行指定， かつ 行数が空
+            if (tabControl.SelectedIndex == 0 && sepByLineCB.Checked && sepLineCB3.Checked && sepLineME.Text.Equals("")) {
+                MessageBox.Show("分割する行数が空です", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
 			// 登録無し
 			if(csvFilenameList.Count < 1){
 				MessageBox.Show("ファイルが登録されていません", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -264,8 +270,9 @@ namespace DataConverter
 					if(this.tabControl.SelectedIndex == 0){
 
 						if (sepByDataCB.Checked) {
-							// 0 means no moving average.
-							int moveAveCnt = (aveCB.Checked) ? int.Parse(aveCntME.Text) : 0;
+							// 0 means no moving average. The count box is enabled only while both the
+							// angle and the average are checked, the same test as the empty check above.
+							int moveAveCnt = (aveCntME.Enabled) ? int.Parse(aveCntME.Text) : 0;
 
 							// Index n carries the ADn checkbox, from AD0 to AD3.
 							bool[] filterFlags = new bool[4];
@@ -295,12 +302,12 @@ namespace DataConverter
 							else if (sepLineCB3.Checked)
 							{
 								// The custom count comes from sepLineME, which its TextChanged
-								// handler keeps either numeric or empty.
+								// handler keeps either numeric or empty; empty is refused above.
 								lineNum = int.Parse(sepLineME.Text);
 							}
 
 							// 移動平均を行うか
-							int moveAveCnt = (aveCB.Checked) ? int.Parse(aveCntME.Text) : 0;
+							int moveAveCnt = (aveCntME.Enabled) ? int.Parse(aveCntME.Text) : 0;
 
 							bool[] filterFlags = new bool[4];
 
@@ -552,24 +559,28 @@ namespace DataConverter
 				return;
 			
 			List<string[]> markDataList = new List<string[]>();
+			StreamReader sr = null;
 			
 			try {
 				// srtファイルを読み込んで，MarkData-Outcode と MarkData-Name のデータを markDataList に格納
-				StreamReader sr= new StreamReader(filePathSrt, Encoding.GetEncoding("Shift_JIS"));
+				sr = new StreamReader(filePathSrt, Encoding.GetEncoding("Shift_JIS"));
 
 				bool MarkDataExisting = false;
 				
 				while (!sr.EndOfStream) {
 					string line = sr.ReadLine();
 
-					// Every line after the [MarkData] header, up to end of file, is read as part
-					// of a pair.
+					// Every line with an '=' after the [MarkData] header, up to the next section,
+					// is read as part of a pair.
 					if (line == "[MarkData]") {
 						MarkDataExisting = true;
 					}
-					else if(MarkDataExisting) {	// マークデータのコードを保存
+					else if (line.StartsWith("[")) {
+						MarkDataExisting = false;
+					}
+					else if(MarkDataExisting && line.Contains("=")) {	// マークデータのコードを保存
 						// The first line of a pair gives the code and the next gives the name,
-						// each as the text after the first '='. A line with no '=' throws and
+						// each as the text after the first '='. A name line with no '=' throws and
 						// lands in the catch below.
 						string[] MarkData = {"", ""};
 						string[] splitTemp = line.Split('=');
@@ -592,24 +603,36 @@ namespace DataConverter
 				sr = new StreamReader(filePathSpa, Encoding.GetEncoding("Shift_JIS"));
 
 				bool Text1Existing = false;
+				int lineCount = 0;
+				int nextSectionLine = -1;	// [TEXT1]の次のセクションの行番号
 				
 				while (!sr.EndOfStream) {
 					string line = sr.ReadLine();
 
-					// Only the presence of the header is checked; its position in the file is not.
 					if (line == "[TEXT1]") {
 						Text1Existing = true;
-						break;
 					}
+					else if (Text1Existing && nextSectionLine < 0 && line.StartsWith("[")) {
+						nextSectionLine = lineCount;
+					}
+					lineCount++;
 				}
 				
 				sr.Close();
 				
 				
-				// spaファイルの最後尾にデータを追記
+				// spaファイルの[TEXT1]の最後尾にデータを追記
+				byte[] spaBytes = System.IO.File.ReadAllBytes(filePathSpa);
+				int insertPos = spaBytes.Length;
+				for (int p = 0, n = 0; n < nextSectionLine; p++) {
+					if (spaBytes[p] == '\n' && ++n == nextSectionLine) {
+						insertPos = p + 1;
+					}
+				}
 				FileStream spaFile = System.IO.File.Open(filePathSpa, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite);
-				// New rows always go after whatever section currently ends the file.
-				spaFile.Seek(0, SeekOrigin.End);
+				// New rows go at the end of [TEXT1], or of the file when [TEXT1] is missing or
+				// last; the sections after [TEXT1] are written back after them.
+				spaFile.Seek(insertPos, SeekOrigin.Begin);
 				
 				if (!Text1Existing) {
 					// Written in Shift_JIS with "\n", the same encoding used to read both files.
@@ -623,6 +646,7 @@ namespace DataConverter
 					byte[] Bytes = System.Text.Encoding.GetEncoding("shift_jis").GetBytes(string.Format("{0},{1},,,,,,,\n", markDataList[i][1], markDataList[i][0]));
 					spaFile.Write(Bytes, 0, Bytes.Length);
 				}
+				spaFile.Write(spaBytes, insertPos, spaBytes.Length - insertPos);
 
 				spaFile.Close();
 
@@ -633,6 +657,9 @@ namespace DataConverter
 			}
 			catch(Exception e1) {
 				MessageBox.Show("処理中にエラーが発生しました\n" + e1.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+			finally {
+				if (sr != null) sr.Close();
 			}
 		}
 		
