@@ -588,7 +588,7 @@ namespace DataConverter
             }
             catch (Exception ex)
             {
-                MessageBox.Show(string.Format("処理中にエラーが発生しました．\n[{0}]\n({1})", writefileNameArray, ex.Message), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(string.Format("処理中にエラーが発生しました．\n[{0}]\n({1})", filename, ex.Message), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
             return true;
@@ -832,6 +832,8 @@ namespace DataConverter
                                 MessageBox.Show(string.Format("ファイル名が重複しています（{0}）．\n上書きしますか？", writefileName), "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                             if (selectWriteFile == DialogResult.No)
                             {
+                                writer.Close();
+                                reader.Close();
                                 return false;
                             }
                         }
@@ -1247,7 +1249,7 @@ namespace DataConverter
             }
             catch (Exception ex)
             {
-                MessageBox.Show(string.Format("処理中にエラーが発生しました．\n[{0}]\n({1})", writefileNameArray, ex.Message), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(string.Format("処理中にエラーが発生しました．\n[{0}]\n({1})", filename, ex.Message), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
             return true;
