@@ -162,7 +162,7 @@ namespace DataConverter
             this.sepByLineCB.TabIndex = 1;
             this.sepByLineCB.Text = "行数で分割";
             this.sepByLineCB.UseVisualStyleBackColor = true;
-            this.sepByLineCB.CheckedChanged += new System.EventHandler(this.radioButton4_CheckedChanged);
+            this.sepByLineCB.CheckedChanged += new System.EventHandler(this.sepByLineCB_CheckedChanged);
             // 
             // changeDateFormatCB
             // 

@@ -41,7 +41,7 @@ namespace DataConverter
         /// </summary>
         /// <param name="sender">送信元オブジェクト</param>
         /// <param name="e">イベントアトリビュート</param>
-        private void radioButton4_CheckedChanged(object sender, EventArgs e)
+        private void sepByLineCB_CheckedChanged(object sender, EventArgs e)
         {
             //「行数で分割」にチェックを入れた状態に変更されたら，行数指定部分を有効化
             if (this.sepByLineCB.Checked == true)
