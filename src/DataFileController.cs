@@ -78,7 +78,7 @@ namespace DataConverter
         /// <summary>
         /// 傾斜角算出
         /// </summary>
-        /// <param name="movineAveSample">移動平均サンプル数</param>
+        /// <param name="movingAveSample">移動平均サンプル数</param>
         /// <param name="accXQue">X加速度キュー</param>
         /// <param name="accYQue">Y加速度キュー</param>
         /// <param name="accZQue">Z加速度キュー</param>
@@ -88,23 +88,23 @@ namespace DataConverter
         /// <param name="xAngle">X傾斜角</param>
         /// <param name="yAngle">Y傾斜角</param>
         /// <param name="zAngle">Z傾斜角</param>
-        void calcAngle(int movineAveSample,
+        void calcAngle(int movingAveSample,
             Queue accXQue, Queue accYQue, Queue accZQue,
             int accX, int accY, int accZ,
             ref double xAngle, ref double yAngle, ref double zAngle)
         {
-            // The trim happens before the enqueue, so the queue holds up to movineAveSample+1
+            // The trim happens before the enqueue, so the queue holds up to movingAveSample+1
             // samples. With 0, it is cut back to the single newest sample, and no averaging takes
             // place.
-            if (accXQue.Count > movineAveSample)
+            if (accXQue.Count > movingAveSample)
             {
                 accXQue.Dequeue();
             }
-            if (accYQue.Count > movineAveSample)
+            if (accYQue.Count > movingAveSample)
             {
                 accYQue.Dequeue();
             }
-            if (accZQue.Count > movineAveSample)
+            if (accZQue.Count > movingAveSample)
             {
                 accZQue.Dequeue();
             }
@@ -221,14 +221,14 @@ namespace DataConverter
         /// <param name="changeDateFormat">時刻変更要否</param>
         /// <param name="bCalcAngle">傾斜角算出要否</param>
         /// <param name="bUseMovingAve">移動平均要否</param>
-        /// <param name="movineAveSample">移動平均サンプル数</param>
+        /// <param name="movingAveSample">移動平均サンプル数</param>
         /// <param name="bCalcEuler">オイラー角算出要否</param>
         /// <param name="bCalcFilter">AD値フィルタ算出要否</param>
         /// <param name="filename">読込ファイル</param>
         /// <param name="writePath">出力先パス</param>
         public bool loadAndSepType(
                 bool changeDateFormat, bool bCalcAngle, bool bUseMovingAve,
-                int movineAveSample, bool bCalcEuler, bool[] bCalcFilter, string filename, string writePath)
+                int movingAveSample, bool bCalcEuler, bool[] bCalcFilter, string filename, string writePath)
         {
             // An empty path string stops the run before any file is touched.
             if ((filename.Length < 1) || (writePath.Length < 1))
@@ -422,13 +422,13 @@ namespace DataConverter
                         accY= int.Parse(val[3]);
                         accZ= int.Parse(val[4]);
 
-                        // movineAveSample is a parameter copy, so changing it here only affects
+                        // movingAveSample is a parameter copy, so changing it here only affects
                         // this run.
                         if (!bUseMovingAve)
                         {
-                            movineAveSample = 0;
+                            movingAveSample = 0;
                         }
-                        calcAngle(movineAveSample,
+                        calcAngle(movingAveSample,
                             accXQue, accYQue, accZQue,
                             accX, accY, accZ,
                             ref xAngle,ref yAngle,ref zAngle);
@@ -447,9 +447,9 @@ namespace DataConverter
 
                         if (!bUseMovingAve)
                         {
-                            movineAveSample = 0;
+                            movingAveSample = 0;
                         }
-                        calcAngle(movineAveSample,
+                        calcAngle(movingAveSample,
                             accXQue, accYQue, accZQue,
                             accX, accY, accZ,
                             ref xAngle,ref yAngle,ref zAngle);
@@ -547,14 +547,14 @@ namespace DataConverter
                         for (int num = 0; num < 4; num++)
                         {
                             int adFilter = int.Parse(val[2 + num]); ;
+                            double newOffset = 0;
                             double filterResult = 0;
-                            double m_ofs = 0;
                             if (bCalcFilter[num])
                             {
                                 //フィルタ演算
-                                filterObj.dccF(currentoffset[num], T_TIME, (double)adFilter, ref m_ofs, ref filterResult);
-                                adFilter = (int)m_ofs;
-                                currentoffset[num] = filterResult;
+                                filterObj.dccF(currentoffset[num], T_TIME, (double)adFilter, ref filterResult, ref newOffset);
+                                adFilter = (int)filterResult;
+                                currentoffset[num] = newOffset;
                             }
                             // Channels with their filter off are appended unchanged, so the four
                             // appended columns always follow the HEADER_AD order.
@@ -601,14 +601,14 @@ namespace DataConverter
         /// <param name="changeDateFormat">時刻変更要否</param>
         /// <param name="bCalcAngle">傾斜角算出要否</param>
         /// <param name="bUseMovingAve">移動平均要否</param>
-        /// <param name="movineAveSample">移動平均サンプル数</param>
+        /// <param name="movingAveSample">移動平均サンプル数</param>
         /// <param name="bCalcEuler">オイラー角算出要否</param>
         /// <param name="bCalcFilter">AD値フィルタ算出要否</param>
         /// <param name="filename">読込ファイル</param>
         /// <param name="writePath">出力先パス</param>
         public bool loadAndSepFile(
                 int sepLineCount, bool changeDateFormat,bool bCalcAngle,bool bUseMovingAve,
-                int movineAveSample, bool bCalcEuler, bool[] bCalcFilter, string filename, string writePath)
+                int movingAveSample, bool bCalcEuler, bool[] bCalcFilter, string filename, string writePath)
         {
             if ((sepLineCount < 1) || (filename.Length < 1) || (writePath.Length < 1))
             {
@@ -687,9 +687,9 @@ namespace DataConverter
                         accZ = int.Parse(val[4]);
                         if (!bUseMovingAve)
                         {
-                            movineAveSample = 0;
+                            movingAveSample = 0;
                         }
-                        calcAngle(movineAveSample,
+                        calcAngle(movingAveSample,
                             accXQue, accYQue, accZQue,
                             accX, accY, accZ,
                             ref xAngle, ref yAngle, ref zAngle);
@@ -706,9 +706,9 @@ namespace DataConverter
 
                         if (!bUseMovingAve)
                         {
-                            movineAveSample = 0;
+                            movingAveSample = 0;
                         }
-                        calcAngle(movineAveSample,
+                        calcAngle(movingAveSample,
                             accXQue, accYQue, accZQue,
                             accX, accY, accZ,
                             ref xAngle, ref yAngle, ref zAngle);
@@ -806,14 +806,14 @@ namespace DataConverter
                             for (int num = 0; num < 4; num++)
                             {
                                 int adFilter = int.Parse(val[2 + num]); ;
+                                double newOffset = 0;
                                 double filterResult = 0;
-                                double m_ofs = 0;
                                 if (bCalcFilter[num])
                                 {
                                     //フィルタ演算
-                                    filterObj.dccF(currentoffset[num], T_TIME, (double)adFilter, ref m_ofs, ref filterResult);
-                                    adFilter = (int)m_ofs;
-                                    currentoffset[num] = filterResult;
+                                    filterObj.dccF(currentoffset[num], T_TIME, (double)adFilter, ref filterResult, ref newOffset);
+                                    adFilter = (int)filterResult;
+                                    currentoffset[num] = newOffset;
                                 }
                                 line = line + "," + adFilter.ToString();
                             }
@@ -1113,14 +1113,14 @@ namespace DataConverter
                                     for (int i = 0; i < 4; i++)
                                     {
                                         int adFilter = int.Parse(val[i + 2]); ;
+                                        double newOffset = 0;
                                         double filterResult = 0;
-                                        double m_ofs = 0;
                                         if (bCalcFilter[i])
                                         {
                                             //フィルタ演算
-                                            filterObj.dccF(currentoffset[i], T_TIME, (double)adFilter, ref m_ofs, ref filterResult);
-                                            adFilter = (int)m_ofs;
-                                            currentoffset[i] = filterResult;
+                                            filterObj.dccF(currentoffset[i], T_TIME, (double)adFilter, ref filterResult, ref newOffset);
+                                            adFilter = (int)filterResult;
+                                            currentoffset[i] = newOffset;
                                         }
                                         line = line + "," + adFilter.ToString();
                                     }
