@@ -132,9 +132,9 @@ namespace DataConverter
             }
             sumAccZ /= accZQue.Count;
 
-            double dAccX = (double)sumAccX;
-            double dAccY = (double)sumAccY;
-            double dAccZ = (double)sumAccZ;
+            double dAccX = sumAccX;
+            double dAccY = sumAccY;
+            double dAccZ = sumAccZ;
             double XYLength = Math.Sqrt((dAccX * dAccX) + (dAccY * dAccY));
             double YZLength = Math.Sqrt((dAccY * dAccY) + (dAccZ * dAccZ));
             double XZLength = Math.Sqrt((dAccX * dAccX) + (dAccZ * dAccZ));
@@ -464,7 +464,7 @@ namespace DataConverter
                     if (bCalcEuler && (kindNum == 8))
                     {
                         QuaternionLibWrapper.WrapperQuaternion quat = new QuaternionLibWrapper.WrapperQuaternion();
-                        QuaternionLibWrapper.WrapperEulerAngles rpy = new QuaternionLibWrapper.WrapperEulerAngles();
+                        QuaternionLibWrapper.WrapperEulerAngles rpy;
                         QuaternionLibWrapper.Wrapper wrapper = new QuaternionLibWrapper.Wrapper();
 
                         quat.w = int.Parse(val[2]);
@@ -475,7 +475,7 @@ namespace DataConverter
                         // The raw integer components are scaled to a unit quaternion before
                         // conversion. For example, (16384,0,0,0) becomes (1,0,0,0). A zero norm
                         // leaves the components at zero so that no division by zero occurs.
-                        double norm = Math.Sqrt(Convert.ToDouble(quat.w * quat.w + quat.x * quat.x + quat.y * quat.y + quat.z * quat.z));
+                        double norm = Math.Sqrt(quat.w * quat.w + quat.x * quat.x + quat.y * quat.y + quat.z * quat.z);
                         float normalize;
                         if (norm == 0) normalize = 1;
                         else normalize = 1 / ((float)norm);
@@ -546,13 +546,13 @@ namespace DataConverter
                         //フィルタ結果
                         for (int num = 0; num < 4; num++)
                         {
-                            int adFilter = int.Parse(val[2 + num]); ;
+                            int adFilter = int.Parse(val[2 + num]);
                             double newOffset = 0;
                             double filterResult = 0;
                             if (bCalcFilter[num])
                             {
                                 //フィルタ演算
-                                filterObj.dccF(currentoffset[num], T_TIME, (double)adFilter, ref filterResult, ref newOffset);
+                                filterObj.dccF(currentoffset[num], T_TIME, adFilter, ref filterResult, ref newOffset);
                                 adFilter = (int)filterResult;
                                 currentoffset[num] = newOffset;
                             }
@@ -720,7 +720,7 @@ namespace DataConverter
                     if (bCalcEuler && val[0].Equals("qags"))
                     {
                         QuaternionLibWrapper.WrapperQuaternion quat = new QuaternionLibWrapper.WrapperQuaternion();
-                        QuaternionLibWrapper.WrapperEulerAngles rpy = new QuaternionLibWrapper.WrapperEulerAngles();
+                        QuaternionLibWrapper.WrapperEulerAngles rpy;
                         QuaternionLibWrapper.Wrapper wrapper = new QuaternionLibWrapper.Wrapper();
 
                         quat.w = int.Parse(val[2]);
@@ -728,7 +728,7 @@ namespace DataConverter
                         quat.y = int.Parse(val[4]);
                         quat.z = int.Parse(val[5]);
 
-                        double norm = Math.Sqrt(Convert.ToDouble(quat.w * quat.w + quat.x * quat.x + quat.y * quat.y + quat.z * quat.z));
+                        double norm = Math.Sqrt(quat.w * quat.w + quat.x * quat.x + quat.y * quat.y + quat.z * quat.z);
                         float normalize;
                         if (norm == 0) normalize = 1;
                         else normalize = 1 / ((float)norm);
@@ -805,13 +805,13 @@ namespace DataConverter
                             //フィルタ結果
                             for (int num = 0; num < 4; num++)
                             {
-                                int adFilter = int.Parse(val[2 + num]); ;
+                                int adFilter = int.Parse(val[2 + num]);
                                 double newOffset = 0;
                                 double filterResult = 0;
                                 if (bCalcFilter[num])
                                 {
                                     //フィルタ演算
-                                    filterObj.dccF(currentoffset[num], T_TIME, (double)adFilter, ref filterResult, ref newOffset);
+                                    filterObj.dccF(currentoffset[num], T_TIME, adFilter, ref filterResult, ref newOffset);
                                     adFilter = (int)filterResult;
                                     currentoffset[num] = newOffset;
                                 }
@@ -1112,13 +1112,13 @@ namespace DataConverter
                                 {
                                     for (int i = 0; i < 4; i++)
                                     {
-                                        int adFilter = int.Parse(val[i + 2]); ;
+                                        int adFilter = int.Parse(val[i + 2]);
                                         double newOffset = 0;
                                         double filterResult = 0;
                                         if (bCalcFilter[i])
                                         {
                                             //フィルタ演算
-                                            filterObj.dccF(currentoffset[i], T_TIME, (double)adFilter, ref filterResult, ref newOffset);
+                                            filterObj.dccF(currentoffset[i], T_TIME, adFilter, ref filterResult, ref newOffset);
                                             adFilter = (int)filterResult;
                                             currentoffset[i] = newOffset;
                                         }
@@ -1144,7 +1144,7 @@ namespace DataConverter
                                     num = 9;
                                     line = val[1];//time
                                     QuaternionLibWrapper.WrapperQuaternion quat = new QuaternionLibWrapper.WrapperQuaternion();
-                                    QuaternionLibWrapper.WrapperEulerAngles rpy = new QuaternionLibWrapper.WrapperEulerAngles();
+                                    QuaternionLibWrapper.WrapperEulerAngles rpy;
                                     QuaternionLibWrapper.Wrapper wrapper = new QuaternionLibWrapper.Wrapper();
 
                                     quat.w = int.Parse(val[2]);
@@ -1152,7 +1152,7 @@ namespace DataConverter
                                     quat.y = int.Parse(val[4]);
                                     quat.z = int.Parse(val[5]);
 
-                                    double norm = Math.Sqrt(Convert.ToDouble(quat.w * quat.w + quat.x * quat.x + quat.y * quat.y + quat.z * quat.z));
+                                    double norm = Math.Sqrt(quat.w * quat.w + quat.x * quat.x + quat.y * quat.y + quat.z * quat.z);
                                     float normalize;
                                     if (norm == 0) normalize = 1;
                                     else normalize = 1 / ((float)norm);
