@@ -61,7 +61,7 @@ namespace DataConverter
             try
             {
                 // フィルタ処理の計算
-                double tMP = (data[3] / data[0]) * (signal)
+                double output = (data[3] / data[0]) * (signal)
                                + (data[4] / data[0]) * (data[6])
                                + (data[5] / data[0]) * (data[7])
                                - (data[1] / data[0]) * (data[8])
@@ -72,9 +72,9 @@ namespace DataConverter
                 // overwritten.
                 data[6] = signal;
                 data[9] = data[8];
-                data[8] = tMP;
+                data[8] = output;
                 // フィルタ出力値を返します
-                result = tMP;
+                result = output;
             }
             catch (Exception)
             {
